@@ -183,7 +183,7 @@ namespace SSViewer
 		{
 			string szStatusString;
 			
-			if (SaveStateContent.bVersion == SaveStateContent.SaveStateType.NONE || szLoadedPathFileName == "")
+			if (SaveStateContent.bVersion == SaveStateContent.SaveStateType.Invalid || szLoadedPathFileName == "")
 			{
 				szStatusString = "none";
 			}
@@ -429,7 +429,7 @@ namespace SSViewer
 
 		private void fileToolStripMenuItem_DropDownOpening(object sender, System.EventArgs e)
 		{
-			saveAsToolStripMenuItem.Enabled = SaveStateContent.bVersion != SaveStateContent.SaveStateType.NONE;
+			saveAsToolStripMenuItem.Enabled = SaveStateContent.bVersion != SaveStateContent.SaveStateType.Invalid;
 			// Save is offered only for ID v4 and v6 states with edits in some provider. A GENS
 			// state can only be written through Save As, which always writes an ID format.
 			saveToolStripMenuItem.Enabled = (SaveStateContent.bVersion == SaveStateContent.SaveStateType.ID_Version4 || SaveStateContent.bVersion == SaveStateContent.SaveStateType.ID_Version6)
@@ -494,7 +494,7 @@ namespace SSViewer
 		/// </summary>
 		private void tcDataTabs_Selecting(object sender, TabControlCancelEventArgs e)
 		{
-			if (((TabControlNF)sender).SelectedTab == tabScreen)
+			if (e.TabPage == tabScreen)
 			{
 				InvalidateScreenBox();
 			}
