@@ -623,7 +623,7 @@ namespace SSViewer
 
                                 //Jump to Z80 RAM
                                 bReader.BaseStream.Seek(0x474, SeekOrigin.Begin);
-                                bZ80RAM = bReader.ReadBytes(8192);
+                                Array.Copy(bReader.ReadBytes(8192), bZ80RAM, 8192);
 
                                 //MAPPERSTATE
                                 for (int i = 0; i < bMAPPERSTATE.Length; i++)

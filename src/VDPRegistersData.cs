@@ -599,11 +599,15 @@ namespace SSViewer
             }
             set
             {
+                // The inverse of the getter: $15, $16 and $17 take the address shifted right by 1,
+                // 9 and 17, so a typed 0x30000 stores $16=0x80, $17=0x01 and reads back 0x30000.
+                // While bit 7 is clear, bit 6 of $17 is replaced too, not only set.
+                value >>= 1;
                 _curVDPRegisters[21] = (byte)((value >> 0x0) & 0xFF);
                 _curVDPRegisters[22] = (byte)((value >> 0x8) & 0xFF);
                 _curVDPRegisters[23] = (byte)((_curVDPRegisters[23] & ~0x3F) | ((value >> 16) & 0x3F));
                 if ((_curVDPRegisters[23] & 0x80) == 0)
-                    _curVDPRegisters[23] |= (byte)((value >> 16) & 0x40);
+                    _curVDPRegisters[23] = (byte)((_curVDPRegisters[23] & 0xBF) | ((value >> 16) & 0x40));
                 else
                     _curVDPRegisters[23] &= 0xBF;
             }

@@ -1,0 +1,185 @@
+using System;
+using System.IO;
+using System.Linq;
+using HexEdit;
+using Xunit;
+using static SSViewer.Tests.TestHelpers;
+
+namespace SSViewer.Tests
+{
+	/// <summary>
+	/// Jobs 1-7: start, load, save, save as, exit, battery RAM import and export.
+	/// </summary>
+	public class SaveStateTests
+	{
+		[Fact]
+		public void StartShowsMenusNineTabsAndNoFile()
+		{
+			using (MainForm frm = new MainForm())
+			{
+				Assert.Equal(new[] { "File", "Tools", "Help" }, Array.ConvertAll(frm.MainMenuStrip.Items.Cast<System.Windows.Forms.ToolStripItem>().ToArray(), i => i.Text));
+				Assert.Equal(9, Field<System.Windows.Forms.TabControl>(frm, "tcDataTabs").TabCount);
+				Assert.Equal("none", Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "toolStripStatusText").Text);
+			}
+		}
+
+		[Fact]
+		public void LoadIDv6FillsBuffersRegistersAndStatus()
+		{
+			string szFile = WriteState(MakeIDState(true), ".003");
+			using (MainForm frm = LoadInto(new MainForm(), szFile))
+			{
+				Assert.Equal(SaveStateContent.SaveStateType.ID_Version6, SaveStateContent.bVersion);
+				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
+				Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
+				Assert.Equal((ushort)0x2700, SaveStateContent.cRegsDataObj.SR);
+				Assert.Equal(0xAB, SaveStateContent.bCPURAM[0x10]);
+				Assert.Equal(0x5A, SaveStateContent.bZ80RAM[0]);
+				Assert.Equal(0xC3, Field<DynamicByteProvider>(frm, "byteProviderBRAM").Bytes[0]);
+				Assert.Equal(0x81, Field<DynamicByteProvider>(frm, "byteProviderVDPRegistersHEX").Bytes[0x0C]);
+				Assert.Equal(Path.GetFileName(szFile) + ", SaveState Type: IDv6, slot: 3, Battery SRAM Loaded",
+					Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "toolStripStatusText").Text);
+			}
+		}
+
+		[Fact]
+		public void LoadIDv4SwapsRegisterCells()
+		{
+			string szFile = WriteState(MakeIDState(false), ".5");
+			using (MainForm frm = LoadInto(new MainForm(), szFile))
+			{
+				Assert.Equal(SaveStateContent.SaveStateType.ID_Version4, SaveStateContent.bVersion);
+				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
+				Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
+				Assert.Equal((ushort)0x2700, SaveStateContent.cRegsDataObj.SR);
+				Assert.Equal(0xAB, Field<DynamicByteProvider>(frm, "byteProviderCPURAM").Bytes[0x10]);
+				Assert.EndsWith(", SaveState Type: IDv4, slot: 5, Battery SRAM Loaded",
+					Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "toolStripStatusText").Text);
+			}
+		}
+
+		[Fact]
+		public void LoadGENSPushesPCAndSRAndWarnsOfNoSRAM()
+		{
+			string szFile = WriteState(MakeGENSState(), ".gs0");
+			MainForm frm = new MainForm();
+			string szSeen = AnswerDialogs(() => LoadInto(frm, szFile));
+			using (frm)
+			{
+				Assert.Contains("Save State Does not contain SRAM Battery backed Memory!", szSeen);
+				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
+				Assert.Equal(0x00FF0000u, SaveStateContent.cRegsDataObj.USP);
+				Assert.Equal(0x00FFFDFAu, SaveStateContent.cRegsDataObj.SSP);
+				Assert.Equal(new byte[] { 0x27, 0x00, 0x00, 0x00, 0x02, 0x00 }, new ArraySegment<byte>(SaveStateContent.bCPURAM, 0xFDFA, 6));
+				Assert.Equal(0xAB, SaveStateContent.bCPURAM[0x10]);
+				Assert.Equal(0x0E, SaveStateContent.bPalettes[(16 + 2) * 2 + 1]);
+				Assert.EndsWith(", SaveState Type: GENs, No Battery SRAM Loaded",
+					Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "toolStripStatusText").Text);
+			}
+		}
+
+		[Fact]
+		public void LoadOfUnknownHeaderIsRefusedAndLoadsNothing()
+		{
+			string szFile = WriteState(new byte[4096], ".001");
+			using (MainForm frm = new MainForm())
+			{
+				string szSeen = AnswerDialogs(() => LoadInto(frm, szFile));
+				Assert.Contains("Invalid Save State file!", szSeen);
+				Assert.Equal("none", Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "toolStripStatusText").Text);
+			}
+		}
+
+		[Fact]
+		public void SaveWritesAnEditInTheLoadedFormat()
+		{
+			string szFile = WriteState(MakeIDState(false), ".2");
+			using (MainForm frm = LoadInto(new MainForm(), szFile))
+			{
+				Field<DynamicByteProvider>(frm, "byteProviderVDPRAM").WriteByte(0x100, 0x77);
+				Call(frm, "saveToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.Equal(MakeIDState(false).Length, new FileInfo(szFile).Length);
+				LoadInto(frm, szFile);
+				Assert.Equal(SaveStateContent.SaveStateType.ID_Version4, SaveStateContent.bVersion);
+				Assert.Equal(0x77, SaveStateContent.bVDPRAM[0x100]);
+				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
+				Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
+			}
+		}
+
+		[Fact]
+		public void SaveAsTurnsGENSIntoIDv6WithTheSameContents()
+		{
+			string szFile = WriteState(MakeGENSState(), ".gs1"), szTarget = TempFile(".004");
+			MainForm frm = new MainForm();
+			AnswerDialogs(() => LoadInto(frm, szFile));
+			using (frm)
+			{
+				Call(frm, "ActuateData", true);
+				Assert.True(SaveStateContent.Save(szTarget, SaveStateContent.SaveStateType.ID_Version6));
+				LoadInto(frm, szTarget);
+				Assert.Equal(SaveStateContent.SaveStateType.ID_Version6, SaveStateContent.bVersion);
+				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
+				Assert.Equal(0x00FFFDFAu, SaveStateContent.cRegsDataObj.SSP);
+				Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
+				Assert.Equal(0xAB, SaveStateContent.bCPURAM[0x10]);
+				Assert.Equal(0x01, SaveStateContent.bVDPRAM[0xC001]);
+			}
+		}
+
+		[Fact]
+		public void SaveRefusesADefaultTargetAfterGENS()
+		{
+			string szFile = WriteState(MakeGENSState(), ".gs2");
+			AnswerDialogs(() => SaveStateContent.Load(szFile));
+			bool bSaved = true;
+			string szSeen = AnswerDialogs(() => bSaved = SaveStateContent.Save(TempFile(".001")));
+			Assert.False(bSaved);
+			Assert.Contains("unknown target file version", szSeen);
+		}
+
+		[Fact]
+		public void ExitAsksWhenAViewHoldsEditsAndNoKeepsTheWindow()
+		{
+			using (MainForm frm = LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001")))
+			{
+				frm.Show();
+				Field<DynamicByteProvider>(frm, "byteProviderBRAM").WriteByte(1, 0x42);
+				string szSeen = AnswerDialogs(() => Call(frm, "exitToolStripMenuItem_Click", null, EventArgs.Empty), "No");
+				Assert.Contains("Exit anyway?", szSeen);
+				Assert.True(frm.Visible);
+			}
+		}
+
+		[Fact]
+		public void SaveRamImportTakesEveryOtherByteAndRefusesOtherSizes()
+		{
+			byte[] bSRM = new byte[0x800];
+			for (int i = 0; i < bSRM.Length; i += 2)
+				bSRM[i + 1] = (byte)(i / 2);
+			Assert.True(SaveStateContent.LoadSRAM(WriteState(bSRM, ".srm")));
+			Assert.Equal(0x7F, SaveStateContent.bSaveRAM[0x7F]);
+			Assert.True(SaveStateContent.IsSRAMExists);
+
+			bool bLoaded = true;
+			string szSeen = AnswerDialogs(() => bLoaded = SaveStateContent.LoadSRAM(WriteState(new byte[0x900], ".srm")));
+			Assert.False(bLoaded);
+			Assert.Contains("inapplicable size", szSeen);
+		}
+
+		[Fact]
+		public void SaveRamExportImportsBackToTheSameBytes()
+		{
+			SaveStateContent.bSaveRAM = new byte[32768];
+			new Random(5).NextBytes(SaveStateContent.bSaveRAM);
+			byte[] bExpected = (byte[])SaveStateContent.bSaveRAM.Clone();
+			string szFile = TempFile(".srm");
+			File.WriteAllBytes(szFile, new byte[70000]);
+			Assert.True(SaveStateContent.SaveSRAM(szFile));
+			Assert.Equal(65536, new FileInfo(szFile).Length);
+			SaveStateContent.bSaveRAM = new byte[32768];
+			Assert.True(SaveStateContent.LoadSRAM(szFile));
+			Assert.Equal(bExpected, SaveStateContent.bSaveRAM);
+		}
+	}
+}
