@@ -27,8 +27,9 @@ namespace SSViewer.Tests
 		public void LoadIDv6FillsBuffersRegistersAndStatus()
 		{
 			string szFile = WriteState(MakeIDState(true), ".003");
-			using (MainForm frm = LoadInto(new MainForm(), szFile))
+			using (MainForm frm = new MainForm())
 			{
+				AnswerDialogs(() => Call(frm, "loadToolStripMenuItem_Click", null, EventArgs.Empty), szFile);
 				Assert.Equal(SaveStateContent.SaveStateType.ID_Version6, SaveStateContent.bVersion);
 				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
 				Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
@@ -108,22 +109,25 @@ namespace SSViewer.Tests
 		}
 
 		[Fact]
-		public void SaveAsTurnsGENSIntoIDv6WithTheSameContents()
+		public void SaveAsPicksTheFormatFromTheFilterAndKeepsAGENSStatesContents()
 		{
-			string szFile = WriteState(MakeGENSState(), ".gs1"), szTarget = TempFile(".004");
+			string szFile = WriteState(MakeGENSState(), ".gs1"), szV6 = TempFile(".004"), szV4 = TempFile(".3");
 			MainForm frm = new MainForm();
 			AnswerDialogs(() => LoadInto(frm, szFile));
 			using (frm)
 			{
-				Call(frm, "ActuateData", true);
-				Assert.True(SaveStateContent.Save(szTarget, SaveStateContent.SaveStateType.ID_Version6));
-				LoadInto(frm, szTarget);
-				Assert.Equal(SaveStateContent.SaveStateType.ID_Version6, SaveStateContent.bVersion);
-				Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
-				Assert.Equal(0x00FFFDFAu, SaveStateContent.cRegsDataObj.SSP);
-				Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
-				Assert.Equal(0xAB, SaveStateContent.bCPURAM[0x10]);
-				Assert.Equal(0x01, SaveStateContent.bVDPRAM[0xC001]);
+				AnswerDialogs(() => Call(frm, "saveAsToolStripMenuItem_Click", null, EventArgs.Empty), szV6 + "|4");
+				AnswerDialogs(() => Call(frm, "saveAsToolStripMenuItem_Click", null, EventArgs.Empty), szV4 + "|11");
+				foreach (string szSaved in new[] { szV6, szV4 })
+				{
+					LoadInto(frm, szSaved);
+					Assert.Equal(szSaved == szV6 ? SaveStateContent.SaveStateType.ID_Version6 : SaveStateContent.SaveStateType.ID_Version4, SaveStateContent.bVersion);
+					Assert.Equal(0x11223344u, SaveStateContent.cRegsDataObj.D0);
+					Assert.Equal(0x00FFFDFAu, SaveStateContent.cRegsDataObj.SSP);
+					Assert.Equal(0x200u, SaveStateContent.cRegsDataObj.PC);
+					Assert.Equal(0xAB, SaveStateContent.bCPURAM[0x10]);
+					Assert.Equal(0x01, SaveStateContent.bVDPRAM[0xC001]);
+				}
 			}
 		}
 
@@ -152,34 +156,39 @@ namespace SSViewer.Tests
 		}
 
 		[Fact]
-		public void SaveRamImportTakesEveryOtherByteAndRefusesOtherSizes()
+		public void SaveRamImportFillsTheViewAndRefusesOtherSizes()
 		{
 			byte[] bSRM = new byte[0x800];
 			for (int i = 0; i < bSRM.Length; i += 2)
 				bSRM[i + 1] = (byte)(i / 2);
-			Assert.True(SaveStateContent.LoadSRAM(WriteState(bSRM, ".srm")));
-			Assert.Equal(0x7F, SaveStateContent.bSaveRAM[0x7F]);
-			Assert.True(SaveStateContent.IsSRAMExists);
+			using (MainForm frm = LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001")))
+			{
+				AnswerDialogs(() => Call(frm, "importSaveRamToolStripMenuItem_Click", null, EventArgs.Empty), WriteState(bSRM, ".srm"));
+				DynamicByteProvider dbpBRAM = Field<DynamicByteProvider>(frm, "byteProviderBRAM");
+				Assert.Equal(0x7F, dbpBRAM.Bytes[0x7F]);
+				Assert.Equal(0xFF, dbpBRAM.Bytes[0x3FF]);
+				Assert.True(dbpBRAM.HasChanges());
 
-			bool bLoaded = true;
-			string szSeen = AnswerDialogs(() => bLoaded = SaveStateContent.LoadSRAM(WriteState(new byte[0x900], ".srm")));
-			Assert.False(bLoaded);
-			Assert.Contains("inapplicable size", szSeen);
+				string szSeen = AnswerDialogs(() => Call(frm, "importSaveRamToolStripMenuItem_Click", null, EventArgs.Empty), WriteState(new byte[0x900], ".srm"));
+				Assert.Contains("Save RAM File Has inapplicable size!", szSeen);
+			}
 		}
 
 		[Fact]
 		public void SaveRamExportImportsBackToTheSameBytes()
 		{
-			SaveStateContent.bSaveRAM = new byte[32768];
-			new Random(5).NextBytes(SaveStateContent.bSaveRAM);
-			byte[] bExpected = (byte[])SaveStateContent.bSaveRAM.Clone();
-			string szFile = TempFile(".srm");
-			File.WriteAllBytes(szFile, new byte[70000]);
-			Assert.True(SaveStateContent.SaveSRAM(szFile));
-			Assert.Equal(65536, new FileInfo(szFile).Length);
-			SaveStateContent.bSaveRAM = new byte[32768];
-			Assert.True(SaveStateContent.LoadSRAM(szFile));
-			Assert.Equal(bExpected, SaveStateContent.bSaveRAM);
+			using (MainForm frm = LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001")))
+			{
+				new Random(5).NextBytes(SaveStateContent.bSaveRAM);
+				byte[] bExpected = (byte[])SaveStateContent.bSaveRAM.Clone();
+				string szFile = TempFile(".srm");
+				File.WriteAllBytes(szFile, new byte[70000]);
+				AnswerDialogs(() => Call(frm, "exportSaveRamToolStripMenuItem_Click", null, EventArgs.Empty), szFile, "OK");
+				Assert.Equal(65536, new FileInfo(szFile).Length);
+				SaveStateContent.bSaveRAM = new byte[32768];
+				Assert.True(SaveStateContent.LoadSRAM(szFile));
+				Assert.Equal(bExpected, SaveStateContent.bSaveRAM);
+			}
 		}
 	}
 }

@@ -138,23 +138,39 @@ namespace SSViewer.Tests
 		}
 
 		/// <summary>
-		/// Answers the next message box or dialog this thread shows by clicking the button whose
-		/// text is given (or closing it), and returns what the box said.
+		/// Runs aShow while a timer answers, in turn, each modal form this thread opens: a file
+		/// dialog gets the next answer typed as its file name ("path|n" also picks filter n), any
+		/// other box has the button named by the next answer clicked, or is closed. Returns the
+		/// texts of the boxes.
 		/// </summary>
-		public static string AnswerDialogs(Action aShow, string szButton = null)
+		public static string AnswerDialogs(Action aShow, params string[] szAnswers)
 		{
-			string szSeen = null;
+			string szSeen = "";
+			int iAnswer = 0;
+			var frmsAnswered = new System.Collections.Generic.HashSet<Form>();
 			Timer tmr = new Timer { Interval = 100 };
 			tmr.Tick += (s, e) =>
 			{
-				Form frm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-				if (frm == null) return;
-				tmr.Stop();
+				Form frm = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+				if (frm == null || !frmsAnswered.Add(frm)) return;
+				string szAnswer = iAnswer < szAnswers.Length ? szAnswers[iAnswer++] : null;
+				ComboBox[] cbPlain = AllControls(frm).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToArray();
+				if (cbPlain.Length == 2)
+				{
+					// Mono's file dialog: the file type box, then the file name box.
+					string[] szParts = szAnswer.Split('|');
+					if (szParts.Length > 1)
+						cbPlain[0].SelectedIndex = int.Parse(szParts[1]) - 1;
+					cbPlain[1].Text = szParts[0];
+					// Clicked after the tick, so that a box the click opens is answered by a later one.
+					frm.BeginInvoke((Action)AllControls(frm).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick);
+					return;
+				}
 				// Mono's message box draws its text itself and keeps it in msgbox_text.
 				FieldInfo fiText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				szSeen = frm.Text + "|" + fiText?.GetValue(frm) + "|" + string.Join("|", AllControls(frm).Select(c => c.Text));
-				Button btn = AllControls(frm).OfType<Button>().FirstOrDefault(b => szButton != null && b.Text.Replace("&", "") == szButton);
-				if (btn != null) btn.PerformClick(); else frm.Close();
+				szSeen += frm.Text + "|" + fiText?.GetValue(frm) + "|" + string.Join("|", AllControls(frm).Select(c => c.Text)) + "\n";
+				Button btn = AllControls(frm).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == szAnswer);
+				frm.BeginInvoke(btn != null ? (Action)btn.PerformClick : frm.Close);
 			};
 			tmr.Start();
 			try { aShow(); }
