@@ -17,44 +17,18 @@ namespace SSViewer.Properties
 			}
 		}
 
-		internal static System.Drawing.Bitmap folder_open_icon_16
+		private static System.Drawing.Bitmap GetBitmap(string szName)
 		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("folder_open_icon_16"); }
+			return (System.Drawing.Bitmap)ResourceManager.GetObject(szName);
 		}
 
-		internal static System.Drawing.Bitmap save_icon_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("save_icon_16"); }
-		}
-
-		internal static System.Drawing.Bitmap export_icon_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("export_icon_16"); }
-		}
-
-		internal static System.Drawing.Bitmap delete_icon_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("delete_icon_16"); }
-		}
-
-		internal static System.Drawing.Bitmap doc_import_icon_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("doc_import_icon_16"); }
-		}
-
-		internal static System.Drawing.Bitmap doc_export_icon_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("doc_export_icon_16"); }
-		}
-
-		internal static System.Drawing.Bitmap monitor_icon_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("monitor_icon_16"); }
-		}
-
-		internal static System.Drawing.Bitmap app_window_16
-		{
-			get { return (System.Drawing.Bitmap)ResourceManager.GetObject("app_window_16"); }
-		}
+		internal static System.Drawing.Bitmap folder_open_icon_16 { get { return GetBitmap("folder_open_icon_16"); } }
+		internal static System.Drawing.Bitmap save_icon_16 { get { return GetBitmap("save_icon_16"); } }
+		internal static System.Drawing.Bitmap export_icon_16 { get { return GetBitmap("export_icon_16"); } }
+		internal static System.Drawing.Bitmap delete_icon_16 { get { return GetBitmap("delete_icon_16"); } }
+		internal static System.Drawing.Bitmap doc_import_icon_16 { get { return GetBitmap("doc_import_icon_16"); } }
+		internal static System.Drawing.Bitmap doc_export_icon_16 { get { return GetBitmap("doc_export_icon_16"); } }
+		internal static System.Drawing.Bitmap monitor_icon_16 { get { return GetBitmap("monitor_icon_16"); } }
+		internal static System.Drawing.Bitmap app_window_16 { get { return GetBitmap("app_window_16"); } }
 	}
 }

@@ -11,11 +11,6 @@ namespace SSViewer.Tests
 	/// </summary>
 	public class PaletteTests
 	{
-		static MainForm Loaded()
-		{
-			return LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001"));
-		}
-
 		[Fact]
 		public void ExportsWriteTheLoadedColours()
 		{

@@ -145,7 +145,7 @@ namespace SSViewer.Tests
 		[Fact]
 		public void ExitAsksWhenAViewHoldsEditsAndNoKeepsTheWindow()
 		{
-			using (MainForm frm = LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001")))
+			using (MainForm frm = Loaded())
 			{
 				frm.Show();
 				Field<DynamicByteProvider>(frm, "byteProviderBRAM").WriteByte(1, 0x42);
@@ -161,7 +161,7 @@ namespace SSViewer.Tests
 			byte[] bSRM = new byte[0x800];
 			for (int i = 0; i < bSRM.Length; i += 2)
 				bSRM[i + 1] = (byte)(i / 2);
-			using (MainForm frm = LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001")))
+			using (MainForm frm = Loaded())
 			{
 				AnswerDialogs(() => Call(frm, "importSaveRamToolStripMenuItem_Click", null, EventArgs.Empty), WriteState(bSRM, ".srm"));
 				DynamicByteProvider dbpBRAM = Field<DynamicByteProvider>(frm, "byteProviderBRAM");
@@ -177,7 +177,7 @@ namespace SSViewer.Tests
 		[Fact]
 		public void SaveRamExportImportsBackToTheSameBytes()
 		{
-			using (MainForm frm = LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001")))
+			using (MainForm frm = Loaded())
 			{
 				new Random(5).NextBytes(SaveStateContent.bSaveRAM);
 				byte[] bExpected = (byte[])SaveStateContent.bSaveRAM.Clone();

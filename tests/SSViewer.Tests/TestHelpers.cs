@@ -124,6 +124,14 @@ namespace SSViewer.Tests
 		}
 
 		/// <summary>
+		/// A MainForm with an ID v6 state loaded.
+		/// </summary>
+		public static MainForm Loaded()
+		{
+			return LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001"));
+		}
+
+		/// <summary>
 		/// What loadToolStripMenuItem_Click does once its dialog returns the file.
 		/// </summary>
 		public static MainForm LoadInto(MainForm frm, string szFile)

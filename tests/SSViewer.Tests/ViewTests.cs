@@ -15,11 +15,6 @@ namespace SSViewer.Tests
 	/// </summary>
 	public class ViewTests
 	{
-		static MainForm Loaded()
-		{
-			return LoadInto(new MainForm(), WriteState(MakeIDState(true), ".001"));
-		}
-
 		static void Type(HexBox hb, string szKeys)
 		{
 			foreach (char c in szKeys)
