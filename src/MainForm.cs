@@ -93,7 +93,11 @@ namespace SSViewer
 			
 			DeleteObject(hBmp);
 
+			// The previous render is released once the new one is shown.
+			Image imgOld = pbScreen.Image;
 			pbScreen.Image = scr;
+			if (imgOld != null)
+				imgOld.Dispose();
 		}
 
 		/// <summary>
@@ -576,19 +580,22 @@ namespace SSViewer
 								+ "|InviteDRIVE v4 Slot6 (*.6)|*.6"
 								+ "|InviteDRIVE v4 Slot7 (*.7)|*.7"
 								+ "|InviteDRIVE v4 Slot8 (*.8)|*.8";
-			sfdScripts.AddExtension = false;
-			// The default name is the loaded file's name without its extension.
+			sfdScripts.AddExtension = true;
+			// The default name is the loaded file's name without its extension; the dialog adds
+			// the chosen filter's slot extension to a name typed without one.
 			sfdScripts.FileName = Path.GetFileNameWithoutExtension(szLoadedPathFileName);
 			if (sfdScripts.ShowDialog() == DialogResult.OK)
 			{
 				ActuateData();
 				// FilterIndex is 1-based. Indexes 1-8 are the v6 entries and 9-16 the v4 entries,
-				// so for example "*.3" is index 11 and saves as v4. AddExtension is false, so the
-				// file gets exactly the name typed, including the slot extension.
+				// so for example "*.3" is index 11 and saves as v4. A name typed with an extension
+				// is kept as typed.
 				if (SaveStateContent.Save(sfdScripts.FileName, (sfdScripts.FilterIndex > 8)
 						? SaveStateContent.SaveStateType.ID_Version4
 						: SaveStateContent.SaveStateType.ID_Version6))
 				{
+					// The saved file becomes the loaded one, for the status bar and later Saves.
+					szLoadedPathFileName = sfdScripts.FileName;
 					DrawStatus();
 				}
 			}
@@ -680,7 +687,7 @@ namespace SSViewer
 		private void colorDrawerStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			exportGIMPPaletteToolStripMenuItem.Enabled = exportRIFFPaletteToolStripMenuItem.Enabled
-				= saverapToolStripMenuItem.Enabled = savebinToolStripMenuItem.Enabled = exportAshToolStripMenuItem.Enabled = bvBRAM.CanSelectAll();
+				= saverapToolStripMenuItem.Enabled = savebinToolStripMenuItem.Enabled = exportAshToolStripMenuItem.Enabled = bvCRAM.CanSelectAll();
 		}
 
 		public bool SaveBINPalette(string sFileName)

@@ -31,7 +31,7 @@ namespace SSViewer
         /// <summary>
         /// Load sets this as soon as a header matches, before the body is parsed, so it keeps the
         /// new value even if the rest of the load fails. Save falls back on it when no target is
-        /// given.
+        /// given, and sets it to the format written once a save succeeds.
         /// </summary>
         static public SaveStateType bVersion = SaveStateType.Invalid;
         static public bool IsSRAMExists { get { return bSRAMImported; } }
@@ -145,8 +145,8 @@ namespace SSViewer
             
             try
             {
-                // Open the file, or create it if it doesn't exist
-                using (FileStream fStream = File.Open(sFileName, FileMode.OpenOrCreate))
+                // Create the file, or truncate it if it exists, so no tail of a longer file stays
+                using (FileStream fStream = File.Open(sFileName, FileMode.Create))
                 {
                     using (BinaryWriter btReader = new BinaryWriter(fStream))
                     {
@@ -174,20 +174,18 @@ namespace SSViewer
                         if (ssVersion == SaveStateType.ID_Version4)
                         {//Activate registers save workaround
                             //Regs
-                            Registers = cRegsDataObj.SwapBytes(Registers, Registers.Length);
-                            // The swap above replaces Registers itself, reversing cells 0..79 and
-                            // leaving SR as is. Bytes 0..59 and 68..81 are written, 74 in total,
-                            // skipping 60..67; this is the split the v4 load reads back.
-                            btReader.Write(Registers, 0, 60);
-                            btReader.Write(Registers, 68, 14);
+                            byte[] bSwappedRegisters = cRegsDataObj.SwapBytes(Registers, Registers.Length);
+                            // The swapped copy reverses cells 0..79 and leaves SR as is; Registers
+                            // itself is not changed. Bytes 0..59 and 68..81 are written, 74 in
+                            // total, skipping 60..67; this is the split the v4 load reads back.
+                            btReader.Write(bSwappedRegisters, 0, 60);
+                            btReader.Write(bSwappedRegisters, 68, 14);
                         }
                         else
                         {//Zero regs workaround disable
                             // Only the first 68 bytes are reversed, and SSP through SR are written
-                            // in the order held. Registers is replaced by the swapped copy here
-                            // too.
-                            Registers = cRegsDataObj.SwapBytes(Registers, 68);
-                            btReader.Write(Registers);
+                            // in the order held. Registers itself is not changed here either.
+                            btReader.Write(cRegsDataObj.SwapBytes(Registers, 68));
                         }
 
                         //VDP
@@ -227,6 +225,8 @@ namespace SSViewer
                     }
                     fStream.Close();
                 }
+                // The written file is now the loaded one, so a later default Save keeps its format.
+                bVersion = ssVersion;
             }
             catch (IOException e)
             {
@@ -403,10 +403,10 @@ namespace SSViewer
                         }
                         else if (bVersion == SaveStateType.ID_Version6)
                         {
-                            // Registers stays in file byte order here; only the copy inside
-                            // cRegsDataObj is swapped.
-                            Registers = bReader.ReadBytes(Registers.Length);
-                            cRegsDataObj.AssignRegsData(Registers,true);
+                            // The first 68 bytes are swapped into host order, as the v4 load
+                            // does, so Registers holds what Save expects.
+                            Registers = cRegsDataObj.SwapBytes(bReader.ReadBytes(Registers.Length), 68);
+                            cRegsDataObj.AssignRegsData(Registers, false);
 
                             bVDPRegisters = bReader.ReadBytes(24);
                             cVDPRegsDataObj.AssignRegsData(bVDPRegisters);
@@ -526,7 +526,7 @@ namespace SSViewer
                                 bReader.BaseStream.Seek(0x60, SeekOrigin.Begin);
                                 bPSGRegisters = bReader.ReadBytes(16);
 
-                                for (int i = 0; i < 8192; i++)
+                                for (int i = 0; i < bSaveRAM.Length; i++)
                                 {
                                     bSaveRAM[i] = 0;
                                 }

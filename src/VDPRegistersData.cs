@@ -380,7 +380,7 @@ namespace SSViewer
         }
         //---------------------------------------------
         [Description("Reg-$C, bit-3, Shadow/Highlight Enabled/Disabled.")]
-        [TypeConverter(typeof(VScrollModeTypeConverter))]
+        [TypeConverter(typeof(EnableDisableTypeConverter))]
         [DisplayName("Shadow/Highlight")]
         [Category("$0C - Mode set 4")]
         public bool _VDPRegisters_C_7

@@ -132,6 +132,37 @@ namespace SSViewer.Tests
 		}
 
 		[Fact]
+		public void SaveAsOverALongerFileTruncatesItAndLaterSavesGoToTheNewFile()
+		{
+			string szFile = WriteState(MakeIDState(true), ".002"), szV4 = WriteState(MakeIDState(true), ".7");
+			using (MainForm frm = LoadInto(new MainForm(), szFile))
+			{
+				AnswerDialogs(() => Call(frm, "saveAsToolStripMenuItem_Click", null, EventArgs.Empty), szV4 + "|15", "OK");
+				Assert.Equal(MakeIDState(false).Length, new FileInfo(szV4).Length);
+				Assert.Equal(Path.GetFileName(szV4) + ", SaveState Type: IDv4, slot: 7, Battery SRAM Loaded",
+					Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "toolStripStatusText").Text);
+				Field<DynamicByteProvider>(frm, "byteProviderCPURAM").WriteByte(0x20, 0x66);
+				Call(frm, "saveToolStripMenuItem_Click", null, EventArgs.Empty);
+				Assert.Equal(MakeIDState(true), File.ReadAllBytes(szFile));
+				LoadInto(frm, szV4);
+				Assert.Equal(SaveStateContent.SaveStateType.ID_Version4, SaveStateContent.bVersion);
+				Assert.Equal(0x66, SaveStateContent.bCPURAM[0x20]);
+			}
+		}
+
+		[Fact]
+		public void SavingALoadedStateAgainAndAgainWritesTheSameRegisters()
+		{
+			Assert.True(SaveStateContent.Load(WriteState(MakeIDState(true), ".001")));
+			string szFirst = TempFile(".001"), szV4 = TempFile(".1"), szAgain = TempFile(".001");
+			Assert.True(SaveStateContent.Save(szFirst, SaveStateContent.SaveStateType.ID_Version6));
+			Assert.True(SaveStateContent.Save(szV4, SaveStateContent.SaveStateType.ID_Version4));
+			Assert.True(SaveStateContent.Save(szAgain, SaveStateContent.SaveStateType.ID_Version6));
+			Assert.Equal(MakeIDState(true), File.ReadAllBytes(szFirst));
+			Assert.Equal(MakeIDState(true), File.ReadAllBytes(szAgain));
+		}
+
+		[Fact]
 		public void SaveRefusesADefaultTargetAfterGENS()
 		{
 			string szFile = WriteState(MakeGENSState(), ".gs2");
