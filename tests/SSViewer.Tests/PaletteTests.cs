@@ -6,7 +6,7 @@ using static SSViewer.Tests.TestHelpers;
 namespace SSViewer.Tests
 {
 	/// <summary>
-	/// Jobs 13 and 14: the Color RAM tab's colours and the palette exports. The loaded state has
+	/// The Color RAM tab's colours and the palette exports. The loaded state has
 	/// colour 1 = 0x0E00 (blue) and colour 18 = 0x000E (red).
 	/// </summary>
 	public class PaletteTests

@@ -8,7 +8,7 @@ using static SSViewer.Tests.TestHelpers;
 namespace SSViewer.Tests
 {
 	/// <summary>
-	/// Jobs 1-7: start, load, save, save as, exit, battery RAM import and export.
+	/// Start, load, save, save as, exit, battery RAM import and export.
 	/// </summary>
 	public class SaveStateTests
 	{

@@ -11,7 +11,7 @@ using static SSViewer.Tests.TestHelpers;
 namespace SSViewer.Tests
 {
 	/// <summary>
-	/// Jobs 8-12 and 15-16: screen, hex views, VRAM dump, about box and the register grids.
+	/// Screen, hex views, VRAM dump, about box and the register grids.
 	/// </summary>
 	public class ViewTests
 	{
