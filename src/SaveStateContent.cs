@@ -148,7 +148,7 @@ namespace SSViewer
                 // Create the file, or truncate it if it exists, so no tail of a longer file stays
                 using (FileStream fStream = File.Open(sFileName, FileMode.Create))
                 {
-                    using (BinaryWriter btReader = new BinaryWriter(fStream))
+                    using (BinaryWriter bWriter = new BinaryWriter(fStream))
                     {
                         // The layout written below must stay in the order Load reads it:
                         // registers, VDP registers, three 16-bit words, PSG, SRAM, palettes, VDP
@@ -156,11 +156,11 @@ namespace SSViewer
                         switch (ssVersion)
                         {
                             case SaveStateType.ID_Version4:
-                                WriteHeader(btReader, SAVE_STATE_FILE_HEADER_v4);
+                                WriteHeader(bWriter, SAVE_STATE_FILE_HEADER_v4);
                             break;
 
                             case SaveStateType.ID_Version6:
-                                WriteHeader(btReader, SAVE_STATE_FILE_HEADER_v6);
+                                WriteHeader(bWriter, SAVE_STATE_FILE_HEADER_v6);
                             break;
 
                             default:
@@ -178,49 +178,49 @@ namespace SSViewer
                             // The swapped copy reverses cells 0..79 and leaves SR as is; Registers
                             // itself is not changed. Bytes 0..59 and 68..81 are written, 74 in
                             // total, skipping 60..67; this is the split the v4 load reads back.
-                            btReader.Write(bSwappedRegisters, 0, 60);
-                            btReader.Write(bSwappedRegisters, 68, 14);
+                            bWriter.Write(bSwappedRegisters, 0, 60);
+                            bWriter.Write(bSwappedRegisters, 68, 14);
                         }
                         else
                         {//Zero regs workaround disable
                             // Only the first 68 bytes are reversed, and SSP through SR are written
                             // in the order held. Registers itself is not changed here either.
-                            btReader.Write(cRegsDataObj.SwapBytes(Registers, 68));
+                            bWriter.Write(cRegsDataObj.SwapBytes(Registers, 68));
                         }
 
                         //VDP
-                        btReader.Write(bVDPRegisters);
+                        bWriter.Write(bVDPRegisters);
 
                         // BitConverter writes host byte order and Load reads these with the
                         // little-endian ReadUInt16, so the two agree on a little-endian host.
-                        btReader.Write(BitConverter.GetBytes(wZ80Bnk));
-                        btReader.Write(BitConverter.GetBytes(A11100));
-                        btReader.Write(BitConverter.GetBytes(A11200));
+                        bWriter.Write(BitConverter.GetBytes(wZ80Bnk));
+                        bWriter.Write(BitConverter.GetBytes(A11100));
+                        bWriter.Write(BitConverter.GetBytes(A11200));
 
-                        btReader.Write(bPSGRegisters);
+                        bWriter.Write(bPSGRegisters);
 
                         //RAM
-                        btReader.Write(bSaveRAM);
-                        btReader.Write(bPalettes);
-                        btReader.Write(bVDPRAM);
-                        btReader.Write(bVSRAM);
-                        btReader.Write(bCPURAM);
+                        bWriter.Write(bSaveRAM);
+                        bWriter.Write(bPalettes);
+                        bWriter.Write(bVDPRAM);
+                        bWriter.Write(bVSRAM);
+                        bWriter.Write(bCPURAM);
                         if (ssVersion == SaveStateType.ID_Version4)
                         {
                             // v4 stores only the lower half of the Z80 RAM, 8192 bytes.
-                            btReader.Write(bZ80RAM, 0, 8192);
+                            bWriter.Write(bZ80RAM, 0, 8192);
                         }
                         else
                         {
-                            btReader.Write(bZ80RAM);
+                            bWriter.Write(bZ80RAM);
                         }
                         if (ssVersion == SaveStateType.ID_Version4)
                         {
-                            btReader.Write(bMAPPERSTATE, 0, 20);
+                            bWriter.Write(bMAPPERSTATE, 0, 20);
                         }
                         else
                         {
-                            btReader.Write(bMAPPERSTATE);
+                            bWriter.Write(bMAPPERSTATE);
                         }
                     }
                     fStream.Close();
@@ -297,13 +297,13 @@ namespace SSViewer
                 // Open the file, or create it if it doesn't exist
                 using (FileStream fStream = File.Open(sFileName, FileMode.OpenOrCreate))
                 {
-                    using (BinaryWriter bReader = new BinaryWriter(fStream))
+                    using (BinaryWriter bWriter = new BinaryWriter(fStream))
                     {
                         // Write the data in 2-byte chunks.
                         for (int i = 0; i < bSaveRAM.Length; i++)
                         {
-                            bReader.Write((byte)0);
-                            bReader.Write((byte)(bSaveRAM[i]));
+                            bWriter.Write((byte)0);
+                            bWriter.Write(bSaveRAM[i]);
                         }
                         // OpenOrCreate does not truncate, so this cuts off any tail left by a
                         // longer earlier file.
@@ -365,9 +365,7 @@ namespace SSViewer
                         {
                             // v4 stores 74 register bytes, which land at offsets 0..59 and 68..81
                             // of Registers. Offsets 60..67 keep whatever Registers held before.
-                            byte[] bInputREGScopy = new byte[74];
-
-                            bInputREGScopy = bReader.ReadBytes(74);
+                            byte[] bInputREGScopy = bReader.ReadBytes(74);
                             Array.Copy(bInputREGScopy, 0, Registers, 0, 60);
                             Array.Copy(bInputREGScopy, 60, Registers, 68, 14);
 
@@ -396,8 +394,8 @@ namespace SSViewer
                             Array.Copy(bReader.ReadBytes(8192), bZ80RAM, 8192);
                             // Copying into the existing buffer keeps it at 512 bytes even if the
                             // file ends early. Bytes not read keep their old values.
-                            byte[] bTempVar = bReader.ReadBytes(512);
-                            Array.Copy(bTempVar, bMAPPERSTATE, bTempVar.Length);
+                            byte[] bReadBytes = bReader.ReadBytes(512);
+                            Array.Copy(bReadBytes, bMAPPERSTATE, bReadBytes.Length);
 
                             bSRAMImported = true;
                         }
@@ -423,10 +421,10 @@ namespace SSViewer
                             bVDPRAM = bReader.ReadBytes(65536);
                             bVSRAM = bReader.ReadBytes(80);
                             bCPURAM = bReader.ReadBytes(65536);
-                            byte[] bTempVar = bReader.ReadBytes(16384);
-                            Array.Copy(bTempVar, bZ80RAM, bTempVar.Length);
-                            bTempVar = bReader.ReadBytes(512);
-                            Array.Copy(bTempVar, bMAPPERSTATE, bTempVar.Length);
+                            byte[] bReadBytes = bReader.ReadBytes(16384);
+                            Array.Copy(bReadBytes, bZ80RAM, bReadBytes.Length);
+                            bReadBytes = bReader.ReadBytes(512);
+                            Array.Copy(bReadBytes, bMAPPERSTATE, bReadBytes.Length);
 
                             bSRAMImported = true;
                         }
@@ -444,7 +442,7 @@ namespace SSViewer
                                 bReader.BaseStream.Seek(0x50, SeekOrigin.Begin);
                                 // The subversion decides the palette format and where the Z80 bank
                                 // word is read.
-                                SSViewer.SaveStateContent.bGENS_Subversion = bReader.ReadByte();
+                                bGENS_Subversion = bReader.ReadByte();
                                 
                                 //Registers
                                 bReader.BaseStream.Seek(0x80, SeekOrigin.Begin);
@@ -549,12 +547,12 @@ namespace SSViewer
                                 {
                                     for (int i = 0; i < bPalettes.Length;i+=2)
                                     {
-                                        int tempVar = bReader.ReadByte() | (bReader.ReadByte() << 8);
-                                        int R = tempVar & 7;
-                                        int G = (tempVar >> 3) & 7;
-                                        tempVar = ((tempVar >> 6) & 7) << 1 | (G<<5) | (R<<9);
-                                        bPalettes[i] = (byte)(tempVar >> 8);
-                                        bPalettes[i+1] = (byte)tempVar;
+                                        int iColor = bReader.ReadByte() | (bReader.ReadByte() << 8);
+                                        int R = iColor & 7;
+                                        int G = (iColor >> 3) & 7;
+                                        iColor = ((iColor >> 6) & 7) << 1 | (G<<5) | (R<<9);
+                                        bPalettes[i] = (byte)(iColor >> 8);
+                                        bPalettes[i+1] = (byte)iColor;
                                     }
                                 }
                                 else
@@ -591,12 +589,9 @@ namespace SSViewer
                                 // work RAM read, which would otherwise overwrite it. Example: SSP
                                 // 0x00FFFE00 puts PC at 0xFDFC..0xFDFF and SR at 0xFDFA..0xFDFB,
                                 // and SSP becomes 0x00FFFDFA.
-                                uint uiStackPointerRegister = 0;
-                                uint uiReturnAddressRegister = 0;
-                                ushort uiStatusRegister = 0;
-                                uiStackPointerRegister = BitConverter.ToUInt32(Registers, 68);
-                                uiReturnAddressRegister = BitConverter.ToUInt32(Registers, 76);
-                                uiStatusRegister = BitConverter.ToUInt16(Registers, 80);
+                                uint uiStackPointerRegister = BitConverter.ToUInt32(Registers, 68);
+                                uint uiReturnAddressRegister = BitConverter.ToUInt32(Registers, 76);
+                                ushort uiStatusRegister = BitConverter.ToUInt16(Registers, 80);
                                 
 
                                 uiStackPointerRegister -= 4;
@@ -605,7 +600,7 @@ namespace SSViewer
                                 uint RAMRepReturnAddr = uiStackPointerRegister & 0xFFFF;
                                 for (uint i = 0; i < 4; i++)
                                 {
-                                    bCPURAM[(uint)(RAMRepReturnAddr+i)] = (uiRADRBytes[3 - (int)i]);
+                                    bCPURAM[RAMRepReturnAddr + i] = uiRADRBytes[3 - i];
                                 }
 
                                 uiStackPointerRegister -= 2;
@@ -613,7 +608,7 @@ namespace SSViewer
                                 uint RAMRepStatusRegister = uiStackPointerRegister & 0xFFFF;
                                 for (uint i = 0; i < 2; i++)
                                 {
-                                    bCPURAM[(uint)(RAMRepStatusRegister + i)] = (uiSRBytes[1 - (int)i]);
+                                    bCPURAM[RAMRepStatusRegister + i] = uiSRBytes[1 - i];
                                 }
                                 Array.Copy(BitConverter.GetBytes(uiStackPointerRegister), 0, Registers, 68, 4);
                                 
