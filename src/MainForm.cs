@@ -59,13 +59,13 @@ namespace SSViewer
 		}
 
 		/// <summary>
-		/// Renders the screen into pbScreen. This does nothing while bVersion is zero, so
+		/// Renders the screen into pbScreen. This does nothing while bVersion is Invalid, so
 		/// pbScreen.Image stays null until a state is loaded, and the Tools menu items stay
 		/// disabled until then.
 		/// </summary>
 		private void InvalidateScreenBox()
 		{
-			if (SaveStateContent.bVersion == 0)
+			if (SaveStateContent.bVersion == SaveStateContent.SaveStateType.Invalid)
 				return;
 
 			// The renderer reads the current bytes of the hex views, not the SaveStateContent
@@ -807,22 +807,22 @@ namespace SSViewer
 				dataPalatte = (UInt16)(4 + dataColors * 4);
 				dataLen = 24 + dataColors * 4;
 				bRIFFPalette = new byte[dataLen];
-				bRIFFPalette[0] = (Byte)0x52; //'R'
-				bRIFFPalette[1] = (Byte)0x49; //'I'
-				bRIFFPalette[2] = (Byte)0x46; //'F'
-				bRIFFPalette[3] = (Byte)0x46; //'F'
+				bRIFFPalette[0] = 0x52; //'R'
+				bRIFFPalette[1] = 0x49; //'I'
+				bRIFFPalette[2] = 0x46; //'F'
+				bRIFFPalette[3] = 0x46; //'F'
 				WordHelpers.PutInt32(dataLen - 8 /*'RIFF' + iLen*/, bRIFFPalette, 4);
-				bRIFFPalette[8] = (Byte)0x50; //'P'
-				bRIFFPalette[9] = (Byte)0x41; //'A'
-				bRIFFPalette[10] = (Byte)0x4c; //'L'
-				bRIFFPalette[11] = (Byte)0x20; //' '
-				bRIFFPalette[12] = (Byte)0x64; //'d'
-				bRIFFPalette[13] = (Byte)0x61; //'a'
-				bRIFFPalette[14] = (Byte)0x74; //'t'
-				bRIFFPalette[15] = (Byte)0x61; //'a'
+				bRIFFPalette[8] = 0x50; //'P'
+				bRIFFPalette[9] = 0x41; //'A'
+				bRIFFPalette[10] = 0x4c; //'L'
+				bRIFFPalette[11] = 0x20; //' '
+				bRIFFPalette[12] = 0x64; //'d'
+				bRIFFPalette[13] = 0x61; //'a'
+				bRIFFPalette[14] = 0x74; //'t'
+				bRIFFPalette[15] = 0x61; //'a'
 				WordHelpers.PutInt32(dataPalatte, bRIFFPalette, 16);
-				bRIFFPalette[20] = (Byte)0x00;
-				bRIFFPalette[21] = (Byte)0x03; //Microsoft standard
+				bRIFFPalette[20] = 0x00;
+				bRIFFPalette[21] = 0x03; //Microsoft standard
 				WordHelpers.PutInt16(dataColors, bRIFFPalette, 22);
 				for (int i = 0; i < dataColors; i++)
 				{
