@@ -178,7 +178,7 @@ namespace SSViewer
             // Returns the whole byte, but the setter keeps only bits 5..3 (mask 0x38). Per the
             // description these are address bits 15..13, so the address is (reg & 0x38) << 10:
             // 0x08 gives $2000 and 0x38 gives $E000.
-            get { return (byte)_curVDPRegisters[0x2]; }
+            get { return _curVDPRegisters[0x2]; }
             set { _curVDPRegisters[0x2] = (byte)(value & 0x38); }
         }
         bool ShouldSerialize_VDPRegisters_2()
@@ -199,7 +199,7 @@ namespace SSViewer
         [Category("$03 - Window address")]
         public byte _VDPRegisters_3
         {
-            get { return (byte)_curVDPRegisters[0x3]; }
+            get { return _curVDPRegisters[0x3]; }
             // Bits 5..1 are address bits 15..11, so the address is (reg & 0x3E) << 10; 0x3E gives
             // $F800. A11, which the description requires clear in H40 mode, is bit 1 (0x02).
             set { _curVDPRegisters[0x3] = (byte)(value & 0x3E); }
@@ -220,7 +220,7 @@ namespace SSViewer
         [Category("$04 - ScrollB address")]
         public byte _VDPRegisters_4
         {
-            get { return (byte)_curVDPRegisters[0x4]; }
+            get { return _curVDPRegisters[0x4]; }
             // Bits 2..0 are address bits 15..13, so the address is (reg & 0x07) << 13; 0x07 gives
             // $E000.
             set { _curVDPRegisters[0x4] = (byte)(value & 0x07); }
@@ -241,7 +241,7 @@ namespace SSViewer
         [Category("$05 - Sprites table address")]
         public byte _VDPRegisters_5
         {
-            get { return (byte)_curVDPRegisters[0x5]; }
+            get { return _curVDPRegisters[0x5]; }
             // The mask keeps bits 6..0 as address bits 15..9, so the address is (reg & 0x7F) << 9;
             // 0x7F gives $FE00. A9 is bit 0 (0x01).
             set { _curVDPRegisters[0x5] = (byte)(value & 0x7F); }
@@ -297,7 +297,7 @@ namespace SSViewer
         [Category("$0A - HINT counter")]
         public byte _VDPRegisters_A_70
         {
-            get { return (byte)_curVDPRegisters[0xA]; }
+            get { return _curVDPRegisters[0xA]; }
             // The full 8-bit value is stored unmasked, and its ShouldSerialize compares all eight
             // bits.
             set { _curVDPRegisters[0xA] = value; }
@@ -383,12 +383,12 @@ namespace SSViewer
         [TypeConverter(typeof(EnableDisableTypeConverter))]
         [DisplayName("Shadow/Highlight")]
         [Category("$0C - Mode set 4")]
-        public bool _VDPRegisters_C_7
+        public bool _VDPRegisters_C_3
         {
             get { return (_curVDPRegisters[0xC] & 0x8) != 0; }
             set { _curVDPRegisters[0xC] = (byte)((_curVDPRegisters[0xC] & ~0x08) | (value ? 0x08 : 0x00)); }
         }
-        bool ShouldSerialize_VDPRegisters_C_7()
+        bool ShouldSerialize_VDPRegisters_C_3()
         {         // must match prefix + property name
             return !((_curVDPRegisters[0xC] & 0x08) == (_oldVDPRegisters[0xC] & 0x08));
         }
@@ -441,7 +441,7 @@ namespace SSViewer
         [Category("$0F - Auto increment")]
         public byte _VDPRegisters_F_70
         {
-            get { return (byte)_curVDPRegisters[0xF]; }
+            get { return _curVDPRegisters[0xF]; }
             set { _curVDPRegisters[0xF] = value; }
         }
         bool ShouldSerialize_VDPRegisters_F_70()
